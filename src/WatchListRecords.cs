@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace ZalleDor
+{
+    public class WatchListRecords
+    {
+        public static List<VariablesWatchListRecords> WatchlistRecords = new List<VariablesWatchListRecords>();
+
+    }
+
+    public class VariablesWatchListRecords
+    {
+        public string Call;
+        public string Description;
+    }
+
+    public class DXSpotsListACLog
+    {
+        public static List<VariablesWatchListRecords> DXSpotslist = new List<VariablesWatchListRecords>();
+    }
+
+}
