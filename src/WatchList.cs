@@ -59,9 +59,7 @@ namespace ZalleDor
 
             if (result != null)
             {
-                string temp = result.Description;
-
-                return temp;
+                return result.Description;
             }
 
             return "";
